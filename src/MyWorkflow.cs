@@ -276,7 +276,7 @@ namespace MIBERA
             this.initiatorActivity2.Name = "initiatorActivity2";
             // rejectDocumentActivity1
             this.rejectDocumentActivity1.ActionTitle = "Reject";
-            this.rejectDocumentActivity1.Document = ((MIBERA.Workflow.DocumentBase.IDocument)(null));
+            this.rejectDocumentActivity1.Document = null;
             this.rejectDocumentActivity1.EventName = "RaiseRejectDocumentWorkflowEvent";
             this.rejectDocumentActivity1.InterfaceType = typeof(MIBERA.Workflow.DocumentBase.IDocumentService);
             this.rejectDocumentActivity1.Name = "rejectDocumentActivity1";
@@ -284,7 +284,7 @@ namespace MIBERA
             this.initiatorActivity1.Name = "initiatorActivity1";
             // approveDocumentActivity1
             this.approveDocumentActivity1.ActionTitle = "Approve";
-            this.approveDocumentActivity1.Document = ((MIBERA.Workflow.DocumentBase.IDocument)(null));
+            this.approveDocumentActivity1.Document = null;
             this.approveDocumentActivity1.EventName = "RaiseApproveDocumentWorkflowEvent";
             this.approveDocumentActivity1.InterfaceType = typeof(MIBERA.Workflow.DocumentBase.IDocumentService);
             this.approveDocumentActivity1.Name = "approveDocumentActivity1";
@@ -302,13 +302,13 @@ namespace MIBERA
             this.listenActivity1.Activities.Add(this.eventDrivenActivity2);
             this.listenActivity1.Name = "listenActivity1";
             // assignDocumentActivity1
-            this.assignDocumentActivity1.Document = ((MIBERA.Workflow.DocumentBase.IDocument)(null));
-            this.assignDocumentActivity1.EmployeeName = ((string)(null));
+            this.assignDocumentActivity1.Document = null;
+            this.assignDocumentActivity1.EmployeeName = null;
             this.assignDocumentActivity1.EventName = "RaiseAssignDocumentWorkflowEvent";
             this.assignDocumentActivity1.InterfaceType = typeof(MIBERA.Workflow.DocumentBase.IDocumentService);
             this.assignDocumentActivity1.Name = "assignDocumentActivity1";
-            this.assignDocumentActivity1.sAttachments = ((string)(null));
-            this.assignDocumentActivity1.sComments = ((string)(null));
+            this.assignDocumentActivity1.sAttachments = null;
+            this.assignDocumentActivity1.sComments = null;
             // employeeActivity1
             this.employeeActivity1.EmployeeName = "Sample Employee";
             this.employeeActivity1.Name = "employeeActivity1";
