@@ -121,11 +121,9 @@ namespace System.Workflow.Activities
                 }
                 foreach (EventInfo eventInfo in interfaceType.GetEvents())
                 {
-                    Type eventInterface = interfaceType;
-                    string eventName = eventInfo.Name;
                     EventHandler<ExternalDataEventArgs> handler = delegate(object sender, ExternalDataEventArgs e)
                     {
-                        this.Runtime.Deliver(eventInterface, eventName, e);
+                        this.Runtime.Deliver(interfaceType, eventInfo.Name, e);
                     };
                     eventInfo.AddEventHandler(service, Delegate.CreateDelegate(eventInfo.EventHandlerType, handler.Target, handler.Method));
                 }
